@@ -1,0 +1,29 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Threading.Tasks;
+using Ixdalin.Alarms.Client.Models;
+
+namespace Ixdalin.Alarms.Client
+{
+    /// <summary>
+    /// A handle for an active alarm change subscription.
+    /// </summary>
+    public interface IAlarmSubscription
+    {
+        /// <summary>
+        /// allows an IAlarm subscription instance to shutdown without creating an error condition
+        /// </summary>
+        /// <returns>A Task that represents the asynchronous operation.</returns>
+        Task DisposeAsync();
+    }
+
+    public interface IAlarmsClientFactory
+    {
+        /// <summary>
+        /// Builds a client for the given API address. The configure callback adjusts
+        /// AlarmsClientOptions before the client is created.
+        /// </summary>
+        Task<IAlarmsClient> CreateAsync(Uri alarmsApiUri, Action<AlarmsClientOptions> configure);
+    }
+}
