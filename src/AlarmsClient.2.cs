@@ -3,6 +3,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Ixdalin.Alarms.Client.Models;
+using Microsoft.Rest;
+using Newtonsoft.Json;
 
 namespace Ixdalin.Alarms.Client
 {
@@ -16,6 +18,20 @@ namespace Ixdalin.Alarms.Client
         /// </summary>
         /// <returns>A Task that represents the asynchronous operation.</returns>
         Task DisposeAsync();
+    }
+
+    /// <summary>
+    /// Alarms operations service client.
+    /// </summary>
+    public interface IAlarmsClient : IDisposable
+    {
+        Uri BaseUri { get; set; }
+        JsonSerializerSettings SerializationSettings { get; }
+        JsonSerializerSettings DeserializationSettings { get; }
+        ServiceClientCredentials Credentials { get; }
+        IAlarmHistory AlarmHistory { get; }
+        IAlarmRules AlarmRules { get; }
+        IAlarms Alarms { get; }
     }
 
     public interface IAlarmsClientFactory

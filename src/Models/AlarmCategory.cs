@@ -1,14 +1,27 @@
+using System.Runtime.Serialization;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
 namespace Ixdalin.Alarms.Client.Models
 {
     /// <summary>
     /// Members are ordered Maintenance to Threat; reordering changes their numeric values and the
     /// default of non-nullable fields.
     /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum AlarmCategory
     {
+        /// <summary>
+        /// The EnumMember value is the text on the wire, so renaming a member keeps its JSON unless
+        /// the value is changed as well.
+        /// </summary>
+        [EnumMember(Value = "Maintenance")]
         Maintenance,
+        [EnumMember(Value = "Warning")]
         Warning,
+        [EnumMember(Value = "Critical")]
         Critical,
+        [EnumMember(Value = "Threat")]
         Threat
     }
 
