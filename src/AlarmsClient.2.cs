@@ -32,6 +32,12 @@ namespace Ixdalin.Alarms.Client
         IAlarmHistory AlarmHistory { get; }
         IAlarmRules AlarmRules { get; }
         IAlarms Alarms { get; }
+
+        /// <summary>
+        /// Connects to the service's notification stream; the handlers are called for each change
+        /// until the returned subscription is disposed.
+        /// </summary>
+        Task<IAlarmSubscription> SubscribeAsync(Action<AlarmChangeNotification> onAlarmChanged, Action<BulkAlarmsChangedNotification> onBulkAlarmsChanged);
     }
 
     public interface IAlarmsClientFactory

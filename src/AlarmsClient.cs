@@ -1,4 +1,8 @@
+using System;
+using System.Threading.Tasks;
 using Ixdalin.Alarms.Client.Internal;
+using Ixdalin.Alarms.Client.Models;
+using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Rest;
 using Newtonsoft.Json;
 
@@ -336,5 +340,24 @@ namespace Ixdalin.Alarms.Client
         /// headers.
         /// </summary>
         internal IAccessTokenProvider AccessTokenProvider { get; set; }
+
+        /// <summary>
+        /// Starts a hub connection to BaseUri joined with AlarmConstants.AlarmStreamPath; disposing
+        /// the subscription stops and disposes it.
+        /// </summary>
+        public async Task<IAlarmSubscription> SubscribeAsync(Action<AlarmChangeNotification> onAlarmChanged, Action<BulkAlarmsChangedNotification> onBulkAlarmsChanged)
+        {
+            var connection = new HubConnectionBuilder()
+                .WithUrl(BaseUri.AbsoluteUri.TrimEnd('/') + "/" + AlarmConstants.AlarmStreamPath, o => o.AccessTokenProvider = AccessTokenProvider.GetAccessTokenAsync)
+                .Build();
+            connection.On(AlarmConstants.AlarmOnChangedMethodName, onAlarmChanged);
+            connection.On(AlarmConstants.BulkAlarmsOnChangedMethodName, onBulkAlarmsChanged);
+            await connection.StartAsync().ConfigureAwait(false);
+            return new AlarmSubscription(async () =>
+            {
+                await connection.StopAsync().ConfigureAwait(false);
+                await connection.DisposeAsync().ConfigureAwait(false);
+            });
+        }
     }
 }

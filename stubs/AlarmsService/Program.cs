@@ -4,12 +4,16 @@
 // POST events stands in for the event sources that feed the real service.
 using System.Text.Json;
 using System.Text.Json.Serialization;
+using Ixdalin.Alarms.Client;
 using Ixdalin.Alarms.Client.Models;
+using Microsoft.AspNetCore.SignalR;
 
 var builder = WebApplication.CreateBuilder(args);
 var json = new JsonSerializerOptions(JsonSerializerDefaults.Web) { Converters = { new JsonStringEnumConverter() } };
 builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Add(new JsonStringEnumConverter()));
+builder.Services.AddSignalR();
 var app = builder.Build();
+var hub = app.Services.GetRequiredService<IHubContext<AlarmHub>>();
 
 var gate = new object();
 var rules = new List<AlarmRuleModel>();
@@ -24,13 +28,20 @@ string Caller(HttpContext c)
 
 app.Use(async (c, next) =>
 {
-    if (c.Request.Path.StartsWithSegments("/api") && Caller(c) == "")
+    if ((c.Request.Path.StartsWithSegments("/api") || c.Request.Path.StartsWithSegments("/" + AlarmConstants.AlarmStreamPath)) && Caller(c) == "")
     {
         c.Response.StatusCode = StatusCodes.Status401Unauthorized;
         return;
     }
     await next(c);
 });
+
+app.MapHub<AlarmHub>("/" + AlarmConstants.AlarmStreamPath);
+
+Guid? RequestId(HttpContext c) => Guid.TryParse(c.Request.Headers["x-requestid"], out var id) ? id : null;
+
+Task Notify(HttpContext c, Guid alarmId, AlarmChangeAction action) =>
+    hub.Clients.All.SendAsync(AlarmConstants.AlarmOnChangedMethodName, new AlarmChangeNotification { AlarmId = alarmId, Action = action, RequestId = RequestId(c) });
 
 T Copy<T>(object? value) => JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value, json), json)!;
 
@@ -50,7 +61,7 @@ void Change(AlarmModel alarm, string user, Action<AlarmModel> change)
         changed.ToDictionary(f => f.Key, f => before[f.Key]), changed.ToDictionary(f => f.Key, f => f.Value)));
 }
 
-IResult ChangeOne(HttpContext c, Guid alarmId, Action<AlarmModel> change)
+async Task<IResult> ChangeOne(HttpContext c, Guid alarmId, Action<AlarmModel> change)
 {
     lock (gate)
     {
@@ -60,8 +71,9 @@ IResult ChangeOne(HttpContext c, Guid alarmId, Action<AlarmModel> change)
             return Results.NotFound();
         }
         Change(alarm, Caller(c), change);
-        return Results.Ok();
     }
+    await Notify(c, alarmId, AlarmChangeAction.Updated);
+    return Results.Ok();
 }
 
 // Every member of the query that is set filters; newest first, then Skip and Take.
@@ -120,7 +132,7 @@ api.MapPost("alarmrules/eventtriggers/remove", (RemoveEventTriggerCommand cmd) =
     }
 });
 
-app.MapPost("events", (AlarmDetailModel e) =>
+app.MapPost("events", async (HttpContext c, AlarmDetailModel e) =>
 {
     var raised = new List<Guid>();
     lock (gate)
@@ -140,6 +152,10 @@ app.MapPost("events", (AlarmDetailModel e) =>
             histories[alarm.Id] = [];
             raised.Add(alarm.Id);
         }
+    }
+    foreach (var id in raised)
+    {
+        await Notify(c, id, AlarmChangeAction.Added);
     }
     return raised;
 });
@@ -183,7 +199,7 @@ api.MapPost("alarms/reset", (HttpContext c, ResetAlarmCommand cmd) => ChangeOne(
     a.Owner = a.Resolution = a.ResolvedBy = null;
     a.ResolvedOn = null;
 }));
-api.MapPost("alarms/markdelete", (HttpContext c, MarkDeleteAlarmCommand cmd) =>
+api.MapPost("alarms/markdelete", async (HttpContext c, MarkDeleteAlarmCommand cmd) =>
 {
     lock (gate)
     {
@@ -195,6 +211,15 @@ api.MapPost("alarms/markdelete", (HttpContext c, MarkDeleteAlarmCommand cmd) =>
                 a.Resolution = cmd.Resolution;
             });
         }
+    }
+    foreach (var id in cmd.AlarmIds?.OfType<Guid>() ?? [])
+    {
+        await Notify(c, id, AlarmChangeAction.Removed);
+    }
+    if (cmd.DeleteOlderThan is { } until)
+    {
+        await hub.Clients.All.SendAsync(AlarmConstants.BulkAlarmsOnChangedMethodName,
+            new BulkAlarmsChangedNotification { ChangedUntil = until, Action = AlarmChangeAction.Removed, RequestId = RequestId(c) });
     }
     return Results.Ok();
 });
@@ -214,3 +239,10 @@ api.MapPost("alarmhistory", (AlarmHistoryQuery? query) =>
 });
 
 app.Run();
+
+/// <summary>
+/// The notification stream; the service sends, clients only listen.
+/// </summary>
+class AlarmHub : Hub
+{
+}
