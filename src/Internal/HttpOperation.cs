@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
@@ -64,7 +65,7 @@ namespace Ixdalin.Alarms.Client.Internal
             }
             var response = await client.HttpClient.SendAsync(request, cancellationToken).ConfigureAwait(false);
             var responseContent = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-            if ((int)response.StatusCode != 200)
+            if (response.StatusCode != HttpStatusCode.OK)
             {
                 throw new HttpOperationException(string.Format("Operation returned an invalid status code '{0}'", response.StatusCode))
                 {
